@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Ads : MonoBehaviour
+{
+    public void showRewardedVideo()
+    {
+        Advertisements.Instance.ShowRewardedVideo();
+    }
+}
