@@ -79,17 +79,17 @@ public class Menu : MonoBehaviour
     public void BtnClick_PlayVideo()
     {
         Confirm.SetActive(false);
-        // Adds 500 experience per call, e.g. 1200 becomes 1700.
+        // Adds 500 experience per video shown, e.g. 1200 becomes 1700.
         if (Advertisements.Instance.IsRewardVideoAvailable())
         {
             if (Application.internetReachability != NetworkReachability.NotReachable)
             {
                 mAdsScript.showRewardedVideo();
+                CoinsEarned.SetActive(true);
+                int Myxp = PlayerPrefs.GetInt(Constants.MYXP, 0);
+                Myxp = Myxp + 500;
+                PlayerPrefs.SetInt(Constants.MYXP, Myxp);
             }
-            CoinsEarned.SetActive(true);
-            int Myxp = PlayerPrefs.GetInt(Constants.MYXP, 0);
-            Myxp = Myxp + 500;
-            PlayerPrefs.SetInt(Constants.MYXP, Myxp);
         }
         else
         {

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 
 namespace UnityEngine;
 
@@ -33,11 +32,7 @@ public class MonoBehaviour
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
     public static void print(object message) => Console.WriteLine(message);
-    public void StartCoroutine(IEnumerator routine)
-    {
-        while (routine.MoveNext())
-            if (routine.Current is WaitForSecondsRealtime wait) Thread.Sleep((int)(wait.time * 1000));
-    }
+    public void StartCoroutine(IEnumerator routine) { while (routine.MoveNext()) { } }
 }
 
 public record WaitForSecondsRealtime(float time);

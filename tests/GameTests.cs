@@ -49,6 +49,8 @@ public class GameTests
         menu.BtnClick_PlayVideo();
         Advertisements.Instance.rewardVideoReady = true;
         Assert.True(menu.AdNotAvailable.activeSelf);
+        Application.internetReachability = NetworkReachability.NotReachable;
+        menu.BtnClick_PlayVideo();
         Assert.Equal(500, PlayerPrefs.GetInt(Constants.MYXP, 0));
         menu.Hide();
         Assert.False(menu.AdNotAvailable.activeSelf || menu.CoinsEarned.activeSelf);
@@ -60,7 +62,7 @@ public class GameTests
         PlayerPrefs.SetInt(Constants.LEVELID, 3);
         PlayerPrefs.SetInt(Constants.WEAPONID, 1);
         var player = Program.LoadLevel();
-        Assert.Equal(player.GetComponent<PlayerPosition>().playerPos[2].transform.position, player.transform.position);
+        Assert.Equal(new Vector3(20, 0, 2), player.transform.position);
         Assert.Equal(1, player.GetComponent<PlayerWeapons>().currentWeapon);
         var rotate = player.GetComponent<Rotate>();
         Assert.Equal(rotate.rotation * Time.deltaTime, player.transform.eulerAngles.y);
