@@ -31,9 +31,9 @@ public class Menu : MonoBehaviour
     public void Play()
     {
         Loading.gameObject.SetActive(true);
-        StartCoroutine(asynckooiuo());
+        StartCoroutine(LoadLevelSelection());
     }
-    IEnumerator asynckooiuo()
+    IEnumerator LoadLevelSelection()
     {
         // Realtime wait ignores Time.timeScale, so the loading screen still leads to the scene if
         // time is paused.
