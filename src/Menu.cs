@@ -30,7 +30,7 @@ public class Menu : MonoBehaviour
 
     public void Play()
     {
-        Loading.gameObject.SetActive(true);
+        Loading.SetActive(true);
         StartCoroutine(LoadLevelSelection());
     }
     IEnumerator LoadLevelSelection()

@@ -9,7 +9,7 @@ public class PlayerPosition : MonoBehaviour
     {
         // LEVELID is used as 1-based: level 3 spawns at playerPos[2].
         id = PlayerPrefs.GetInt(Constants.LEVELID, 0);
-        print("Player Id is: " + playerPos[id-1].gameObject.name);
+        print("Player Id is: " + playerPos[id-1].name);
         transform.position = playerPos[id-1].transform.position;
     }
 

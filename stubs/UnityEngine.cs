@@ -14,7 +14,6 @@ public class GameObject
     public string name, tag;
     public bool activeSelf = true;
     public Transform transform = new();
-    public GameObject gameObject => this;
     public GameObject(string name) { this.name = name; all.Add(this); }
     public void SetActive(bool value) => Console.WriteLine(name + ((activeSelf = value) ? " shown" : " hidden"));
     public T AddComponent<T>() where T : MonoBehaviour, new() { var component = new T { gameObject = this }; components.Add(component); return component; }
